@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace Coil_Winder_ALVAVO.Tests
+{
+    [TestFixture]
+    public class frmSerial_COMTests
+    {
+        private string oldDir;
+        private string workDir;
+        private frmSerial_COM form;
+
+        [SetUp]
+        public void SetUp()
+        {
+            oldDir = Environment.CurrentDirectory;
+            workDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(workDir);
+            Environment.CurrentDirectory = workDir;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            if (form != null)
+            {
+                form.Dispose();
+            }
+            Environment.CurrentDirectory = oldDir;
+            Directory.Delete(workDir, true);
+        }
+
+        // The settings file the tests load: a port that does not exist, 19200, EVEN, 7, 2,
+        // Xon/Xoff, DTR on and RTS off.
+        private string[] WriteSettings(string port)
+        {
+            string[] lines = { port, "19200", "EVEN", "7", "2", "Xon/Xoff", "true", "false" };
+            File.WriteAllLines("ComSettings.txt", lines);
+            return lines;
+        }
+
+        // Runs act while a timer closes every box with this caption; tells whether one appeared.
+        private static bool BoxShown(string caption, Action act)
+        {
+            bool shown = false;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (box.Text == caption)
+                        {
+                            shown = true;
+                            box.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return shown;
+        }
+
+        // Shows a new window as the program does; tells whether loading showed the "Error!" box.
+        private bool ShowForm()
+        {
+            if (form != null)
+            {
+                form.Dispose();
+            }
+            form = new frmSerial_COM();
+            return BoxShown("Error!", form.Show);
+        }
+
+        private T Get<T>(string name)
+        {
+            return (T)typeof(frmSerial_COM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private SerialPort Port
+        {
+            get { return Get<SerialPort>("SerialPort_CS"); }
+        }
+
+        private object[] Selections()
+        {
+            return new[] { "lstBoxBaudRate", "lstBoxParity", "lstBoxDataBits", "lstBoxStopBits", "lstBoxFlowCon" }
+                .Select(name => Get<ListBox>(name).SelectedItem).ToArray();
+        }
+
+        [Test]
+        public void LoadsPortsAndSettingsFile()
+        {
+            string[] lines = WriteSettings(Path.Combine(workDir, "ttyNone"));
+
+            Assert.IsFalse(ShowForm());
+
+            CollectionAssert.AreEqual(SerialPort.GetPortNames(), Get<ListBox>("lstBoxComPorts").Items);
+            Assert.AreEqual(string.Join(" ", lines), Get<TextBox>("txtBoxSettings").Text);
+            Assert.AreEqual(new object[] { "19200", "EVEN", "7", "2", "Xon/Xoff" }, Selections());
+            Assert.IsTrue(Get<RadioButton>("radBtnDTE_1").Checked);
+            Assert.IsTrue(Get<RadioButton>("radBtnRTS2").Checked);
+            Assert.AreEqual(lines[0], Port.PortName);
+            Assert.AreEqual(19200, Port.BaudRate);
+            Assert.AreEqual(Parity.Even, Port.Parity);
+            Assert.AreEqual(7, Port.DataBits);
+            Assert.AreEqual(StopBits.Two, Port.StopBits);
+            Assert.AreEqual(Handshake.XOnXOff, Port.Handshake);
+            Assert.IsTrue(Port.DtrEnable);
+            Assert.IsFalse(Port.RtsEnable);
+        }
+
+        private void AssertDefaults()
+        {
+            Assert.AreEqual("COM1", Port.PortName);
+            Assert.AreEqual(9600, Port.BaudRate);
+            Assert.AreEqual(Parity.None, Port.Parity);
+            Assert.AreEqual(StopBits.One, Port.StopBits);
+            Assert.IsFalse(Port.DtrEnable);
+            Assert.IsFalse(Port.RtsEnable);
+            Assert.IsTrue(Get<RadioButton>("radBtnDTE_2").Checked);
+            Assert.IsTrue(Get<RadioButton>("radBtnRTS2").Checked);
+        }
+
+        [Test]
+        public void MissingOrBadFileLoadsDefaults()
+        {
+            Assert.IsTrue(ShowForm());
+            AssertDefaults();
+
+            File.WriteAllLines("ComSettings.txt", new[] { "COM3", "fast", "EVEN", "7", "2", "Xon/Xoff", "true", "true" });
+            Assert.IsTrue(ShowForm());
+            AssertDefaults();
+        }
+
+        [Test]
+        public void ChoicesChangeThePort()
+        {
+            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            ShowForm();
+
+            Get<ListBox>("lstBoxBaudRate").SelectedItem = "115200";
+            Assert.AreEqual(115200, Port.BaudRate);
+
+            Get<ListBox>("lstBoxFlowCon").SelectedItem = "Hardware";
+            Get<RadioButton>("radBtnRTS1").Checked = true;
+            Assert.AreEqual(Handshake.RequestToSend, Port.Handshake);
+            Assert.IsFalse(Port.RtsEnable);
+            Assert.AreEqual("true", Get<string>("strRTS"));
+
+            Get<ListBox>("lstBoxDataBits").SelectedItem = "4";
+            Assert.AreEqual("4", Get<string>("strDataBits"));
+            Assert.AreEqual(7, Port.DataBits);
+        }
+
+        [Test]
+        public void SaveWritesChoicesInLoadOrder()
+        {
+            string port = WriteSettings(Path.Combine(workDir, "ttyNone"))[0];
+            ShowForm();
+
+            Get<ListBox>("lstBoxBaudRate").SelectedItem = "57600";
+            Get<ListBox>("lstBoxParity").SelectedItem = "ODD";
+            Get<ListBox>("lstBoxDataBits").SelectedItem = "8";
+            Get<ListBox>("lstBoxStopBits").SelectedItem = "1";
+            Get<ListBox>("lstBoxFlowCon").SelectedItem = "NONE";
+            Get<RadioButton>("radBtnDTE_2").Checked = true;
+            Get<RadioButton>("radBtnRTS1").Checked = true;
+            Assert.IsFalse(BoxShown("Error!", Get<Button>("btnSave").PerformClick));
+
+            string[] expected = { port, "57600", "ODD", "8", "1", "NONE", "false", "true" };
+            CollectionAssert.AreEqual(expected, File.ReadAllLines("ComSettings.txt"));
+            Assert.AreEqual(string.Join(" ", expected), Get<TextBox>("txtBoxSettings").Text);
+        }
+
+        [Test]
+        public void TestWithMissingPortShowsError()
+        {
+            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            ShowForm();
+
+            Assert.IsTrue(BoxShown("Error!", Get<Button>("btnComTest").PerformClick));
+        }
+
+        [Test]
+        public void ContinueClosesTheWindow()
+        {
+            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            ShowForm();
+
+            Get<Button>("btnContinue").PerformClick();
+
+            Assert.IsTrue(form.IsDisposed);
+        }
+    }
+}
