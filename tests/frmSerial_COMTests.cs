@@ -188,6 +188,49 @@ namespace Coil_Winder_ALVAVO.Tests
             Assert.IsTrue(BoxShown("Error!", Get<Button>("btnComTest").PerformClick));
         }
 
+        // tests/run starts the stand-in winder (stubs/winder) at WINDER_PORT, logging to WINDER_LOG.
+        // A pseudo-terminal keeps only 8 data bits and no parity.
+        private void ClickTestAgainstWinder()
+        {
+            File.WriteAllLines("ComSettings.txt", new[] { Environment.GetEnvironmentVariable("WINDER_PORT"), "9600", "NONE", "8", "1", "NONE", "false", "false" });
+            ShowForm();
+
+            Assert.IsFalse(BoxShown("Error!", Get<Button>("btnComTest").PerformClick));
+            Assert.IsTrue(Port.IsOpen);
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 50 && !condition(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        [Test]
+        public void TestSendsToWinder()
+        {
+            string log = Environment.GetEnvironmentVariable("WINDER_LOG");
+            long before = new FileInfo(log).Length;
+
+            ClickTestAgainstWinder();
+
+            Assert.IsTrue(WaitFor(() => File.ReadAllText(log).Substring((int)before) == "<t>"));
+        }
+
+        [Test]
+        public void ReplyIsShownAndPortClosed()
+        {
+            ClickTestAgainstWinder();
+            Assert.IsTrue(WaitFor(() => Port.BytesToRead == 3));
+
+            // Mono never raises DataReceived, so the test calls the handler as the runtime would.
+            MethodInfo handler = typeof(frmSerial_COM).GetMethod("SerialPort_CS_DataReceivedHandler", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.IsTrue(BoxShown("COM PORT CONNECTION TO COILWINDER", () => handler.Invoke(form, new object[] { Port, null })));
+            Assert.IsFalse(Port.IsOpen);
+        }
+
         [Test]
         public void ContinueClosesTheWindow()
         {
