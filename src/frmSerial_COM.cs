@@ -196,7 +196,7 @@ namespace Coil_Winder_ALVAVO
                 strParity = "NONE";
                 strDataBits = "8";
                 strStopBits = "1";
-                strFlowCon = "None";
+                strFlowCon = "NONE";
                 strDTR = "false";
                 strRTS = "false";
 
@@ -210,8 +210,6 @@ namespace Coil_Winder_ALVAVO
                 lstBoxStopBits.SelectedItem = strStopBits;
                 lstBoxFlowCon.SelectedItem = strFlowCon;
 
-                // DataBits and Handshake are not set here and keep whatever value the port already
-                // had.
                 SerialPort_CS.PortName = "COM1";
                 SerialPort_CS.BaudRate = 9600;
                 SerialPort_CS.Parity = System.IO.Ports.Parity.None;

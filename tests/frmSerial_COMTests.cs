@@ -126,6 +126,9 @@ namespace Coil_Winder_ALVAVO.Tests
             Assert.IsFalse(Port.RtsEnable);
             Assert.IsTrue(Get<RadioButton>("radBtnDTE_2").Checked);
             Assert.IsTrue(Get<RadioButton>("radBtnRTS2").Checked);
+            Assert.AreEqual(Handshake.None, Port.Handshake);
+            Assert.AreEqual("NONE", Get<ListBox>("lstBoxFlowCon").SelectedItem);
+            Assert.AreEqual("COM1 9600 NONE 8 1 NONE false false", Get<TextBox>("txtBoxSettings").Text);
         }
 
         [Test]
