@@ -37,9 +37,9 @@ namespace Coil_Winder_ALVAVO.Tests
 
         // The settings file the tests load: a port that does not exist, 19200, EVEN, 7, 2,
         // Xon/Xoff, DTR on and RTS off.
-        private string[] WriteSettings(string port)
+        private string[] WriteSettings()
         {
-            string[] lines = { port, "19200", "EVEN", "7", "2", "Xon/Xoff", "true", "false" };
+            string[] lines = { Path.Combine(workDir, "ttyNone"), "19200", "EVEN", "7", "2", "Xon/Xoff", "true", "false" };
             File.WriteAllLines("ComSettings.txt", lines);
             return lines;
         }
@@ -97,7 +97,7 @@ namespace Coil_Winder_ALVAVO.Tests
         [Test]
         public void LoadsPortsAndSettingsFile()
         {
-            string[] lines = WriteSettings(Path.Combine(workDir, "ttyNone"));
+            string[] lines = WriteSettings();
 
             Assert.IsFalse(ShowForm());
 
@@ -145,7 +145,7 @@ namespace Coil_Winder_ALVAVO.Tests
         [Test]
         public void ChoicesChangeThePort()
         {
-            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            WriteSettings();
             ShowForm();
 
             Get<ListBox>("lstBoxBaudRate").SelectedItem = "115200";
@@ -165,7 +165,7 @@ namespace Coil_Winder_ALVAVO.Tests
         [Test]
         public void SaveWritesChoicesInLoadOrder()
         {
-            string port = WriteSettings(Path.Combine(workDir, "ttyNone"))[0];
+            string port = WriteSettings()[0];
             ShowForm();
 
             Get<ListBox>("lstBoxBaudRate").SelectedItem = "57600";
@@ -185,7 +185,7 @@ namespace Coil_Winder_ALVAVO.Tests
         [Test]
         public void TestWithMissingPortShowsError()
         {
-            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            WriteSettings();
             ShowForm();
 
             Assert.IsTrue(BoxShown("Error!", Get<Button>("btnComTest").PerformClick));
@@ -237,7 +237,7 @@ namespace Coil_Winder_ALVAVO.Tests
         [Test]
         public void ContinueClosesTheWindow()
         {
-            WriteSettings(Path.Combine(workDir, "ttyNone"));
+            WriteSettings();
             ShowForm();
 
             Get<Button>("btnContinue").PerformClick();
