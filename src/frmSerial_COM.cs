@@ -173,9 +173,14 @@ namespace Coil_Winder_ALVAVO
                 }
 
                 // bool.Parse accepts "true" and "false" in any letter case. Any other text throws
-                // into the catch block.
+                // into the catch block. As in radBtnRTS1_CheckedChanged, RTS is left to the
+                // handshake when it is RequestToSend.
                 SerialPort_CS.DtrEnable = bool.Parse(strDTR);
-                SerialPort_CS.RtsEnable = bool.Parse(strRTS);
+                bool rtsEnable = bool.Parse(strRTS);
+                if (SerialPort_CS.Handshake != System.IO.Ports.Handshake.RequestToSend)
+                {
+                    SerialPort_CS.RtsEnable = rtsEnable;
+                }
 
                 Console.WriteLine("Contents of ComSettings.txt = ");
 
@@ -473,6 +478,7 @@ namespace Coil_Winder_ALVAVO
                 strCOM_receiveMsg = SerialPort_CS.ReadExisting();
 
                 MessageBox.Show(topMostForm, strCOM_receiveMsg, "COM PORT CONNECTION TO COILWINDER", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                topMostForm.Dispose();
             }
             catch (TimeoutException err)
             {

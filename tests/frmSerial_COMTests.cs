@@ -114,6 +114,13 @@ namespace Coil_Winder_ALVAVO.Tests
             Assert.AreEqual(Handshake.XOnXOff, Port.Handshake);
             Assert.IsTrue(Port.DtrEnable);
             Assert.IsFalse(Port.RtsEnable);
+
+            // With hardware flow control a saved RTS "true" is kept, and the line left to the handshake.
+            File.WriteAllLines("ComSettings.txt", new[] { lines[0], "9600", "NONE", "8", "1", "Hardware", "false", "true" });
+            Assert.IsFalse(ShowForm());
+            Assert.AreEqual(Handshake.RequestToSend, Port.Handshake);
+            Assert.IsTrue(Get<RadioButton>("radBtnRTS1").Checked);
+            Assert.IsFalse(Port.RtsEnable);
         }
 
         private void AssertDefaults()
