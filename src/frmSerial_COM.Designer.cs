@@ -37,9 +37,9 @@ namespace Coil_Winder_ALVAVO
             this.lstBoxDataBits = new System.Windows.Forms.ListBox();
             this.lstBoxStopBits = new System.Windows.Forms.ListBox();
             this.lstBoxFlowCon = new System.Windows.Forms.ListBox();
-            this.grpBoxDTE = new System.Windows.Forms.GroupBox();
-            this.radBtnDTE_2 = new System.Windows.Forms.RadioButton();
-            this.radBtnDTE_1 = new System.Windows.Forms.RadioButton();
+            this.grpBoxDTR = new System.Windows.Forms.GroupBox();
+            this.radBtnDTR_2 = new System.Windows.Forms.RadioButton();
+            this.radBtnDTR_1 = new System.Windows.Forms.RadioButton();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -54,7 +54,7 @@ namespace Coil_Winder_ALVAVO
             this.label7 = new System.Windows.Forms.Label();
             this.SerialPort_CS = new System.IO.Ports.SerialPort(this.components);
             this.btnContinue = new System.Windows.Forms.Button();
-            this.grpBoxDTE.SuspendLayout();
+            this.grpBoxDTR.SuspendLayout();
             this.grpBoxRTS.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -136,30 +136,30 @@ namespace Coil_Winder_ALVAVO
             this.lstBoxFlowCon.Name = "lstBoxFlowCon";
             this.lstBoxFlowCon.SelectedIndexChanged += new System.EventHandler(this.lstBoxFlowCon_SelectedIndexChanged);
             // 
-            // grpBoxDTE
+            // grpBoxDTR
             // 
-            this.grpBoxDTE.Controls.Add(this.radBtnDTE_2);
-            this.grpBoxDTE.Controls.Add(this.radBtnDTE_1);
-            this.grpBoxDTE.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            resources.ApplyResources(this.grpBoxDTE, "grpBoxDTE");
-            this.grpBoxDTE.Name = "grpBoxDTE";
-            this.grpBoxDTE.TabStop = false;
+            this.grpBoxDTR.Controls.Add(this.radBtnDTR_2);
+            this.grpBoxDTR.Controls.Add(this.radBtnDTR_1);
+            this.grpBoxDTR.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            resources.ApplyResources(this.grpBoxDTR, "grpBoxDTR");
+            this.grpBoxDTR.Name = "grpBoxDTR";
+            this.grpBoxDTR.TabStop = false;
             // 
-            // radBtnDTE_2
+            // radBtnDTR_2
             // 
-            resources.ApplyResources(this.radBtnDTE_2, "radBtnDTE_2");
-            this.radBtnDTE_2.Name = "radBtnDTE_2";
-            this.radBtnDTE_2.TabStop = true;
-            this.radBtnDTE_2.UseVisualStyleBackColor = true;
-            this.radBtnDTE_2.CheckedChanged += new System.EventHandler(this.radBtnDTE_2_CheckedChanged);
+            resources.ApplyResources(this.radBtnDTR_2, "radBtnDTR_2");
+            this.radBtnDTR_2.Name = "radBtnDTR_2";
+            this.radBtnDTR_2.TabStop = true;
+            this.radBtnDTR_2.UseVisualStyleBackColor = true;
+            this.radBtnDTR_2.CheckedChanged += new System.EventHandler(this.radBtnDTR_2_CheckedChanged);
             // 
-            // radBtnDTE_1
+            // radBtnDTR_1
             // 
-            resources.ApplyResources(this.radBtnDTE_1, "radBtnDTE_1");
-            this.radBtnDTE_1.Name = "radBtnDTE_1";
-            this.radBtnDTE_1.TabStop = true;
-            this.radBtnDTE_1.UseVisualStyleBackColor = true;
-            this.radBtnDTE_1.CheckedChanged += new System.EventHandler(this.radBtnDTE_1_CheckedChanged);
+            resources.ApplyResources(this.radBtnDTR_1, "radBtnDTR_1");
+            this.radBtnDTR_1.Name = "radBtnDTR_1";
+            this.radBtnDTR_1.TabStop = true;
+            this.radBtnDTR_1.UseVisualStyleBackColor = true;
+            this.radBtnDTR_1.CheckedChanged += new System.EventHandler(this.radBtnDTR_1_CheckedChanged);
             // 
             // label1
             // 
@@ -261,7 +261,7 @@ namespace Coil_Winder_ALVAVO
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.grpBoxDTE);
+            this.Controls.Add(this.grpBoxDTR);
             this.Controls.Add(this.lstBoxFlowCon);
             this.Controls.Add(this.lstBoxStopBits);
             this.Controls.Add(this.lstBoxDataBits);
@@ -276,8 +276,8 @@ namespace Coil_Winder_ALVAVO
             this.Name = "frmSerial_COM";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.Serial_COM_Load);
-            this.grpBoxDTE.ResumeLayout(false);
-            this.grpBoxDTE.PerformLayout();
+            this.grpBoxDTR.ResumeLayout(false);
+            this.grpBoxDTR.PerformLayout();
             this.grpBoxRTS.ResumeLayout(false);
             this.grpBoxRTS.PerformLayout();
             this.ResumeLayout(false);
@@ -294,9 +294,9 @@ namespace Coil_Winder_ALVAVO
         private System.Windows.Forms.ListBox lstBoxDataBits;
         private System.Windows.Forms.ListBox lstBoxStopBits;
         private System.Windows.Forms.ListBox lstBoxFlowCon;
-        private System.Windows.Forms.GroupBox grpBoxDTE;
-        private System.Windows.Forms.RadioButton radBtnDTE_2;
-        private System.Windows.Forms.RadioButton radBtnDTE_1;
+        private System.Windows.Forms.GroupBox grpBoxDTR;
+        private System.Windows.Forms.RadioButton radBtnDTR_2;
+        private System.Windows.Forms.RadioButton radBtnDTR_1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;

@@ -82,11 +82,11 @@ namespace Coil_Winder_ALVAVO
                 // second.
                 if (strDTR == "true")
                 {
-                    radBtnDTE_1.Checked = true;
+                    radBtnDTR_1.Checked = true;
                 }
                 else
                 {
-                    radBtnDTE_2.Checked = true;
+                    radBtnDTR_2.Checked = true;
                 }
 
                 if (strRTS == "true")
@@ -220,7 +220,7 @@ namespace Coil_Winder_ALVAVO
                 SerialPort_CS.Parity = System.IO.Ports.Parity.None;
                 SerialPort_CS.StopBits = System.IO.Ports.StopBits.One;
                 strFlowCon = "NONE";
-                radBtnDTE_2.Checked = true;
+                radBtnDTR_2.Checked = true;
                 radBtnRTS2.Checked = true;
                 btnSave.Enabled = true;
                 this.Refresh();
@@ -356,21 +356,21 @@ namespace Coil_Winder_ALVAVO
             }
         }
 
-        private void radBtnDTE_1_CheckedChanged(object sender, EventArgs e)
+        private void radBtnDTR_1_CheckedChanged(object sender, EventArgs e)
         {
-            if (radBtnDTE_1.Checked)
+            if (radBtnDTR_1.Checked)
             {
                 SerialPort_CS.DtrEnable = true;
                 strDTR = "true";
             }
         }
 
-        private void radBtnDTE_2_CheckedChanged(object sender, EventArgs e)
+        private void radBtnDTR_2_CheckedChanged(object sender, EventArgs e)
         {
             // This only checks whether the first button is unchecked. The change event fires on
             // both checking and unchecking, so DTR is cleared only when the second button is the
             // one chosen.
-            if(!radBtnDTE_1.Checked)
+            if(!radBtnDTR_1.Checked)
             {
                 SerialPort_CS.DtrEnable = false;
                 strDTR = "false";

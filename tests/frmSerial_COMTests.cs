@@ -104,7 +104,7 @@ namespace Coil_Winder_ALVAVO.Tests
             CollectionAssert.AreEqual(SerialPort.GetPortNames(), Get<ListBox>("lstBoxComPorts").Items);
             Assert.AreEqual(string.Join(" ", lines), Get<TextBox>("txtBoxSettings").Text);
             Assert.AreEqual(new object[] { "19200", "EVEN", "7", "2", "Xon/Xoff" }, Selections());
-            Assert.IsTrue(Get<RadioButton>("radBtnDTE_1").Checked);
+            Assert.IsTrue(Get<RadioButton>("radBtnDTR_1").Checked);
             Assert.IsTrue(Get<RadioButton>("radBtnRTS2").Checked);
             Assert.AreEqual(lines[0], Port.PortName);
             Assert.AreEqual(19200, Port.BaudRate);
@@ -131,7 +131,7 @@ namespace Coil_Winder_ALVAVO.Tests
             Assert.AreEqual(StopBits.One, Port.StopBits);
             Assert.IsFalse(Port.DtrEnable);
             Assert.IsFalse(Port.RtsEnable);
-            Assert.IsTrue(Get<RadioButton>("radBtnDTE_2").Checked);
+            Assert.IsTrue(Get<RadioButton>("radBtnDTR_2").Checked);
             Assert.IsTrue(Get<RadioButton>("radBtnRTS2").Checked);
             Assert.AreEqual(Handshake.None, Port.Handshake);
             Assert.AreEqual("NONE", Get<ListBox>("lstBoxFlowCon").SelectedItem);
@@ -180,7 +180,7 @@ namespace Coil_Winder_ALVAVO.Tests
             Get<ListBox>("lstBoxDataBits").SelectedItem = "8";
             Get<ListBox>("lstBoxStopBits").SelectedItem = "1";
             Get<ListBox>("lstBoxFlowCon").SelectedItem = "NONE";
-            Get<RadioButton>("radBtnDTE_2").Checked = true;
+            Get<RadioButton>("radBtnDTR_2").Checked = true;
             Get<RadioButton>("radBtnRTS1").Checked = true;
             Assert.IsFalse(BoxShown("Error!", Get<Button>("btnSave").PerformClick));
 
