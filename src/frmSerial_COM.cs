@@ -436,8 +436,6 @@ namespace Coil_Winder_ALVAVO
             // Load_Settings below assigns PortName again.
             SerialPort_CS.Close();
 
-            var fileName = Application.ExecutablePath;
-
             string[] dataToSave =
             {
                 portName,           //0   mSettings[0] 
